@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using CSGO_Server_Manager.Classes;
 using CSGO_Server_Manager.Classes.Settings;
 using CSGO_Server_Manager.Properties;
+using Microsoft.AppCenter.Analytics;
 
 namespace CSGO_Server_Manager
 {
@@ -65,7 +66,7 @@ namespace CSGO_Server_Manager
             LoadSettings();
 
             cmbServerProfile.SelectedIndex = 0;
-            string profile = "";
+            string profile = "Default";
             if (File.Exists(Info.LastProfile))
             {
                 try
@@ -141,7 +142,7 @@ namespace CSGO_Server_Manager
 
                 foreach (string map in Data.profile.maps.kvpPools.Values.ElementAt(cmbMapPool.SelectedIndex))
                 {
-                    string m = map.Substring(map.LastIndexOf('\\') + 1);
+                    string m = Path.GetFileName(map);
                     m = m.Substring(0, m.Length - 4);
                     cmbMapStartup.Items.Add(m);
                 }
@@ -187,7 +188,7 @@ namespace CSGO_Server_Manager
 
         private void CreateDefaultProfile()
         {
-            if (!File.Exists("Profile\\Default.cfg"))
+            if (!File.Exists(".\\Profile\\Default.cfg"))
             {
                 cmbServerProfile.SelectedItem = "Default";
                 Profile tempProfile = new Profile
@@ -196,7 +197,8 @@ namespace CSGO_Server_Manager
                     server = new Server
                     {
                         MaxPlayers = "16",
-                        Port = "27015"
+                        Port = "27015",
+                        TickRate = "128"
                     },
                     rcon = new Rcon
                     {
@@ -224,7 +226,7 @@ namespace CSGO_Server_Manager
         {
             foreach (string profile in Directory.GetFiles("Profile"))
             {
-                string p = profile.Substring(profile.LastIndexOf('\\') + 1);
+                string p = Path.GetFileName(profile);
                 p = p.Substring(0, p.Length - 4);
                 if (p != "Default")
                 {
@@ -360,6 +362,7 @@ namespace CSGO_Server_Manager
                 numConfigMinrate.Value = decimal.Parse(Data.profile.config.Minrate);
                 numConfigNetMaxfilesize.Value = decimal.Parse(Data.profile.config.NetMaxfilesize);
                 chkConfigVoice.Checked = Data.profile.config.Voice;
+                chkConfigBanUser.Checked = Data.profile.config.BanUser;
                 txtAdditionalCommands.Lines = Data.profile.config.AdditionalCommands;
             }
 
@@ -487,6 +490,7 @@ namespace CSGO_Server_Manager
                 Minrate = numConfigMinrate.Value.ToString(),
                 NetMaxfilesize = numConfigNetMaxfilesize.Value.ToString(),
                 Voice = chkConfigVoice.Checked,
+                BanUser = chkConfigBanUser.Checked,
                 AdditionalCommands = txtAdditionalCommands.Lines
             };
         }
@@ -621,6 +625,7 @@ namespace CSGO_Server_Manager
                                 if (currentConnected.IndexOf(add[player]) == -1)
                                 {
                                     currentConnected.Add(players[player].Name);
+                                    totalConnections++;
                                     Tool.Log($"Player \"{players[player].Name}\" connected to the server ({players[player].SteamId})");
                                 }
                             }
@@ -789,6 +794,7 @@ namespace CSGO_Server_Manager
             txtOutputOutput.Text = string.Empty;
             lnkCurrentlyConnected.Text = "*Currently Connnected: 0";
             lblTotalConnections.Text = "Total Connnected: 0";
+            totalConnections = 0;
             lnkUniqueConnecions.Text = "*Unique Connnections: 0";
             currentConnected = new List<string>();
             uniqueConnections = new List<string>();
@@ -1041,7 +1047,7 @@ namespace CSGO_Server_Manager
         {
             try
             {
-                File.Delete("Profile\\" + cmbServerProfile.SelectedItem.ToString() + ".cfg");
+                File.Delete(".\\Profile\\" + cmbServerProfile.SelectedItem.ToString() + ".cfg");
                 cmbServerProfile.Items.Remove(cmbServerProfile.SelectedItem);
                 cmbServerProfile.SelectedIndex = 0;
             }
@@ -1250,7 +1256,7 @@ namespace CSGO_Server_Manager
         {
             tmrRestart.Stop();
             tmrRestart.Interval = 3600000 * (int)numRestartInterval.Value;
-            tmrRestart.Start();
+            tmrRestart.Enabled = chkRestartInterval.Checked;
         }
 
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
@@ -1720,6 +1726,7 @@ namespace CSGO_Server_Manager
             this.chkRestartInterval.TabIndex = 18;
             this.chkRestartInterval.Text = "Restart (hours):";
             this.chkRestartInterval.UseVisualStyleBackColor = true;
+            this.chkRestartInterval.CheckedChanged += new EventHandler(this.NumRestartInterval_ValueChanged);
             // 
             // lnkLog
             // 

@@ -195,7 +195,7 @@ namespace CSGO_Server_Manager.Classes
                             string map = Data.profile.maps.kvpPools.Values.ElementAt(j)[k];
                             if (File.Exists(map))
                             {
-                                map = map.Substring(map.LastIndexOf('\\') + 1);
+                                map = Path.GetFileName(map);
                                 map = map.Substring(0, map.Length - 4);
                                 gamemodeLines.Insert(i, "\t\t\t\t\"" + map + "\" \"\"");
                             }
@@ -223,7 +223,7 @@ namespace CSGO_Server_Manager.Classes
                 if (File.Exists(map))
                 {
                     string selectedmap = map;
-                    selectedmap = selectedmap.Substring(selectedmap.LastIndexOf('\\') + 1);
+                    selectedmap = Path.GetFileName(selectedmap);
                     selectedmap = selectedmap.Substring(0, selectedmap.Length - 4);
                     mapcycleLines.Add(selectedmap);
                 }
@@ -289,7 +289,7 @@ namespace CSGO_Server_Manager.Classes
             serverArguments += " -condebug";
 
             //! Gamemode Arguments
-            if (Data.profile.server.GameMode == "Arms Race")
+            if (Data.profile.server.GameMode == "Armsrace")
             {
                 serverArguments += " +game_type 0 +game_mode 0";
             }
@@ -309,7 +309,7 @@ namespace CSGO_Server_Manager.Classes
             {
                 serverArguments += " +game_type 1 +game_mode 1";
             }
-            else if (Data.profile.server.GameMode == "Demolition ")
+            else if (Data.profile.server.GameMode == "Demolition")
             {
                 serverArguments += " +game_type 1 +game_mode 2";
             }
@@ -495,7 +495,7 @@ namespace CSGO_Server_Manager.Classes
 
                     for (int i = 0; i < Processes.Count(); i++)
                     {
-                        if (Processes[i].MainModule.FileName == Data.profile.paths.ServerDir + "\\" + Info.ServerProcessFile)
+                        if (Path.GetFullPath(Processes[i].MainModule.FileName) == Path.GetFullPath(Data.profile.paths.ServerDir + "\\" + Info.ServerProcessFile))
                         {
                             process = Processes[i];
                             return true;
@@ -596,7 +596,7 @@ namespace CSGO_Server_Manager.Classes
         /// </summary>
         public static string PublicIPAddress()
         {
-            return new WebClient().DownloadString("https://api.ipify.org");
+            return new WebClient().DownloadString(Info.PublicIPService);
         }
 
         /// <summary>
@@ -743,7 +743,7 @@ namespace CSGO_Server_Manager.Classes
         /// <returns>Whether or not the current application has Administrator privilege</returns>
         public static bool IsElevated()
         {
-            return WindowsIdentity.GetCurrent().Owner.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid);
+            return new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator);
         }
         #endregion
 

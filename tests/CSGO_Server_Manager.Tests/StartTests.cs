@@ -1,0 +1,135 @@
+using System.Diagnostics;
+using System.Linq;
+using System.IO;
+using System.Windows.Forms;
+using CSGO_Server_Manager.Classes;
+using Xunit;
+
+namespace CSGO_Server_Manager.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartWritesTheDefaultProfileAndLaterStartsKeepIt()
+        {
+            CfrmMain form = Window.Open();
+            Assert.Equal("CSGO Server Manager", form.Text);
+            Assert.Equal("128", form.Get<ComboBox>("cmbTickrate").SelectedItem);
+            Classes.Settings.Profile profile = (Classes.Settings.Profile)Data.Load("Profile\\Default.cfg");
+            profile.server.TickRate = "64";
+            Data.Save("Profile\\Default.cfg", profile);
+
+            form = new CfrmMain(new string[0]);
+            Assert.Equal("64", form.Get<ComboBox>("cmbTickrate").SelectedItem);
+            Assert.Equal(new[] { "Default" }, form.Get<ComboBox>("cmbServerProfile").Items.Cast<string>());
+        }
+
+        [Fact]
+        public void ASecondCopyAsksBeforeItOpens()
+        {
+            Window.Open();
+            Process second = Program("CSGO_Server_Manager.exe");
+            Assert.Equal("CSGO Server Manager", second.StandardOutput.ReadLine());
+            System.Threading.Thread.Sleep(4000);
+            OnNewestWindow("key Tab Return");
+            Assert.True(second.WaitForExit(10000));
+            Assert.Equal(255, second.ExitCode);
+        }
+
+        [Fact]
+        public void InstallWritesSteamCMDWhichInstallsTheServer()
+        {
+            CfrmMain form = Window.Open();
+            string folder = Path.Combine(Path.GetTempPath(), "csgosm-install-" + System.Guid.NewGuid().ToString("N"));
+            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = folder;
+            Window.Answer(Window.Reply(DialogResult.OK), Window.Reply(DialogResult.OK));
+            form.Press("btnStartStopServer");
+
+            Window.WaitFor(() => File.Exists(folder + "/server/csgo/maps/de_dust2.bsp"));
+            Assert.True(File.Exists(folder + "/steamcmd/steamcmd.exe"));
+            Assert.True(File.Exists(folder + "/server/srcds.exe"));
+        }
+
+        [Fact]
+        public void FoldersAreCheckedThenSavedAndBringTheWindowToLife()
+        {
+            CfrmMain form = Window.Open();
+            Assert.False(form.Get<TabControl>("tabControl").Enabled);
+            string server = Window.Server;
+
+            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = server;
+            Window.Answer(Window.Reply(DialogResult.OK), Window.Reply(DialogResult.OK));
+            form.Press("btnSteamCMDLocation");
+            Assert.Equal("", form.Get<TextBox>("txtSteamCMDLocation").Text);
+
+            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = server + "/steamcmd";
+            Window.Answer(Window.Reply(DialogResult.OK));
+            form.Press("btnSteamCMDLocation");
+            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = server + "/server";
+            Window.Answer(Window.Reply(DialogResult.OK));
+            form.Press("btnServerLocation");
+
+            Assert.True(form.Get<TabControl>("tabControl").Enabled);
+            Assert.Equal("<allmaps>", form.Get<ComboBox>("cmbMapPool").SelectedItem);
+            Assert.Equal(4, Data.profile.maps.kvpPools["<allmaps>"].Count);
+            Assert.Equal(server + "/server", ((Classes.Settings.Profile)Data.Load("Profile\\Default.cfg")).paths.ServerDir);
+        }
+
+        [Fact]
+        public void DonateTabAsksBeforeOpeningThePage()
+        {
+            CfrmMain form = Window.OpenWithServer();
+            TabControl tabs = form.Get<TabControl>("tabControl");
+            Window.Answer(Window.Reply(DialogResult.No));
+            tabs.SelectedIndex = 7;
+            Assert.Equal(0, tabs.SelectedIndex);
+        }
+
+        [Fact]
+        public void TrayIconHidesAndShowsTheWindowAndExits()
+        {
+            CfrmMain form = Window.OpenWithServer();
+            ToolStripItemCollection menu = form.Get<NotifyIcon>("trayMenu").ContextMenuStrip.Items;
+            menu[0].PerformClick();
+            Assert.False(form.Visible);
+            form.Call("TrayMenu_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.True(form.Visible);
+
+            menu[1].PerformClick();
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void RestartStartsTheProgramAgain()
+        {
+            CfrmMain form = Window.OpenWithServer();
+            Assert.False(form.Get<Button>("btnRestartWithAdmin").Visible);
+            form.Hide();
+            Process first = Program("CSGO_Server_Manager.exe");
+            first.StandardOutput.ReadLine();
+            System.Threading.Thread.Sleep(4000);
+            OnNewestWindow("key Return");
+            System.Threading.Thread.Sleep(3000);
+            OnNewestWindow("mousemove --window {0} 149 628 click 1");
+            System.Threading.Thread.Sleep(1000);
+            OnNewestWindow("key Return");
+
+            Assert.True(first.WaitForExit(10000));
+            Assert.Equal("CSGO Server Manager", first.StandardOutput.ReadLine());
+            Process.Start("pkill", "-f CSGO_Server_Manager.exe").WaitForExit();
+        }
+
+        /// <summary>Sends keys or clicks with xdotool to the program's newest window (a dialog shown last)</summary>
+        private static void OnNewestWindow(string command)
+        {
+            string window = "$(xdotool search --name 'CSGO Server Manager' | tail -1)";
+            command = command.Contains("{0}") ? string.Format(command, window) : command.Replace("key ", "key --window " + window + " ");
+            Process.Start("sh", "-c \"xdotool " + command + "\"").WaitForExit();
+        }
+
+        private static Process Program(string exe)
+        {
+            return Process.Start(new ProcessStartInfo("mono", exe) { UseShellExecute = false, RedirectStandardOutput = true });
+        }
+    }
+}
