@@ -128,7 +128,7 @@ namespace CSGO_Server_Manager
 
         private void RefreshMaps()
         {
-            if (Data.profile != null && Data.profile.maps != null)
+            if (Data.profile != null && Data.profile.maps != null && cmbMapPool.SelectedItem != null)
             {
                 cmbMapStartup.Items.Clear();
                 if (cmbMapPool.SelectedItem.ToString() == "<allmaps>")

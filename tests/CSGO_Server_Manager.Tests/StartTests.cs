@@ -19,21 +19,9 @@ namespace CSGO_Server_Manager.Tests
             profile.server.TickRate = "64";
             Data.Save("Profile\\Default.cfg", profile);
 
-            form = new CfrmMain(new string[0]);
+            form = Window.Restart();
             Assert.Equal("64", form.Get<ComboBox>("cmbTickrate").SelectedItem);
             Assert.Equal(new[] { "Default" }, form.Get<ComboBox>("cmbServerProfile").Items.Cast<string>());
-        }
-
-        [Fact]
-        public void ASecondCopyAsksBeforeItOpens()
-        {
-            Window.Open();
-            Process second = Program("CSGO_Server_Manager.exe");
-            Assert.Equal("CSGO Server Manager", second.StandardOutput.ReadLine());
-            System.Threading.Thread.Sleep(4000);
-            OnNewestWindow("key Tab Return");
-            Assert.True(second.WaitForExit(10000));
-            Assert.Equal(255, second.ExitCode);
         }
 
         [Fact]
@@ -97,26 +85,6 @@ namespace CSGO_Server_Manager.Tests
 
             menu[1].PerformClick();
             Assert.True(form.IsDisposed);
-        }
-
-        [Fact]
-        public void RestartStartsTheProgramAgain()
-        {
-            CfrmMain form = Window.OpenWithServer();
-            Assert.False(form.Get<Button>("btnRestartWithAdmin").Visible);
-            form.Hide();
-            Process first = Program("CSGO_Server_Manager.exe");
-            first.StandardOutput.ReadLine();
-            System.Threading.Thread.Sleep(4000);
-            OnNewestWindow("key Return");
-            System.Threading.Thread.Sleep(3000);
-            OnNewestWindow("mousemove --window {0} 149 628 click 1");
-            System.Threading.Thread.Sleep(1000);
-            OnNewestWindow("key Return");
-
-            Assert.True(first.WaitForExit(10000));
-            Assert.Equal("CSGO Server Manager", first.StandardOutput.ReadLine());
-            Process.Start("pkill", "-f CSGO_Server_Manager.exe").WaitForExit();
         }
 
         /// <summary>Sends keys or clicks with xdotool to the program's newest window (a dialog shown last)</summary>

@@ -49,9 +49,12 @@ namespace CSGO_Server_Manager.Tests
                 Tool.KillServer();
                 Tool.main.Dispose();
             }
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Tool.process = null;
             Tool.lstHandles.Clear();
             answers.Clear();
+            answerer?.Dispose();
+            answerer = null;
             File.WriteAllText(Path.GetTempPath() + "csgosm-ip.txt", "203.0.113.7");
             Info.PublicIPService = new Uri(Path.GetTempPath() + "csgosm-ip.txt").AbsoluteUri;
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
@@ -64,6 +67,16 @@ namespace CSGO_Server_Manager.Tests
                 File.Delete(file);
             }
             CfrmMain form = new CfrmMain(args);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Closes the window and starts it again, as the next start of the program</summary>
+        public static CfrmMain Restart()
+        {
+            Tool.main.Dispose();
+            CfrmMain form = new CfrmMain(new string[0]);
             form.Show();
             Application.DoEvents();
             return form;
@@ -107,6 +120,13 @@ namespace CSGO_Server_Manager.Tests
         public static void Press(this CfrmMain form, string control)
         {
             Control c = form.Get<Control>(control);
+            for (Control parent = c.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage tab)
+                {
+                    form.Get<TabControl>("tabControl").SelectedTab = tab;
+                }
+            }
             if (c is Button button)
             {
                 button.PerformClick();
@@ -141,6 +161,9 @@ namespace CSGO_Server_Manager.Tests
                 answerer.Start();
             }
         }
+
+        /// <summary>Lets a dialog that closes itself run</summary>
+        public static Action<Form> Wait = f => { };
 
         public static Action<Form> Reply(DialogResult result)
         {

@@ -102,7 +102,7 @@ namespace CSGO_Server_Manager.Classes
                         if (!File.Exists(Data.profile.paths.ServerDir + Info.AdminsSimple))
                         {
                             Directory.CreateDirectory(new FileInfo(Data.profile.paths.ServerDir + Info.AdminsSimple).Directory.ToString());
-                            File.Create(Data.profile.paths.ServerDir + Info.AdminsSimple);
+                            File.Create(Data.profile.paths.ServerDir + Info.AdminsSimple).Close();
                         }
                         File.WriteAllLines(Data.profile.paths.ServerDir + Info.AdminsSimple, adminsSimple);
                     }
