@@ -1179,7 +1179,7 @@ namespace CSGO_Server_Manager
             btnServerRemoveProfile.Enabled = cmbServerProfile.SelectedItem.ToString() == "Default" ? false : true;
             Info.ProfilePath = "Profile\\" + cmbServerProfile.SelectedItem.ToString() + ".cfg";
             File.WriteAllText(Info.LastProfile, Info.ProfilePath);
-            Info.LogFile = cmbServerProfile.SelectedItem.ToString() + ".txt";
+            Info.LogFile = cmbServerProfile.SelectedItem.ToString() + ".log";
             LoadProfile();
         }
 

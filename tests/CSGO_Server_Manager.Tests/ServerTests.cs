@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CSGO_Server_Manager.Classes;
 using Xunit;
@@ -124,6 +125,44 @@ namespace CSGO_Server_Manager.Tests
             Assert.False(form.IsDisposed);
             form.Press("btnShowServer");
             Assert.Empty(Tool.lstHandles);
+        }
+
+        [Fact]
+        public void OutputFollowsTheConsoleCountsThePlayersAndLogsThem()
+        {
+            CfrmMain form = Window.OpenWithServer();
+            form.StartServer();
+            Window.WaitFor(() => !form.Get<bool>("currentConnectedFirst") && !form.Get<bool>("pendingPlayerUpdate") && form.Get<long>("previousLength") == new FileInfo(Window.ConsoleLog).Length);
+            File.AppendAllText(Window.ConsoleLog, "# userid name uniqueid connected ping loss state rate adr\n#  2 1 \"Ann\" STEAM_1:0:2 00:10 50 0 active 128000 10.0.0.2:27005\n#end\nAnn : gg\n");
+
+            Window.WaitFor(() => form.Get<TextBox>("txtOutputOutput").Text.Contains("Ann : gg\n"));
+            Assert.Equal("*Currently Connnected: 1", form.Get<LinkLabel>("lnkCurrentlyConnected").Text);
+            Assert.Equal("Total Connnections: 1", form.Get<Label>("lblTotalConnections").Text);
+            string[] log = File.ReadAllLines(Info.LogFile);
+            Assert.EndsWith("Player \"Ann\" connected to the server (STEAM_1:0:2)", log[log.Length - 2]);
+            Assert.EndsWith("Ann : gg", log[log.Length - 1]);
+        }
+
+        [Fact]
+        public void CustomUpdateFileRunsInsteadOfSteamCMDUntilRemoved()
+        {
+            string script = Path.GetTempPath() + "csgosm-update-" + Guid.NewGuid().ToString("N");
+            File.WriteAllText(script, "#!/bin/sh\ntouch \"$0.ran\"\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            CfrmMain form = Window.OpenWithServer();
+            Window.Answer(files =>
+            {
+                files.Controls.OfType<ComboBox>().First(name => name.Text == "").Text = script;
+                files.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
+            }, Window.Reply(DialogResult.OK));
+            form.Press("btnCustomUpdateFile");
+            Assert.Equal(script, Data.profile.server.CustomUpdate);
+            form.Press("btnUpdate");
+            Window.WaitFor(() => File.Exists(script + ".ran"));
+
+            Window.Answer(files => files.Controls.OfType<Button>().First(button => button.Text == "Cancel").PerformClick(), Window.Reply(DialogResult.Yes), Window.Reply(DialogResult.OK));
+            form.Press("btnCustomUpdateFile");
+            Assert.Equal("", Data.profile.server.CustomUpdate);
         }
     }
 }

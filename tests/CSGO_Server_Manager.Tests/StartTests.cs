@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using CSGO_Server_Manager.Classes;
 using Xunit;
@@ -87,17 +90,53 @@ namespace CSGO_Server_Manager.Tests
             Assert.True(form.IsDisposed);
         }
 
-        /// <summary>Sends keys or clicks with xdotool to the program's newest window (a dialog shown last)</summary>
-        private static void OnNewestWindow(string command)
+        [Fact]
+        public void SecondCopyAsksWhetherToContinue()
         {
-            string window = "$(xdotool search --name 'CSGO Server Manager' | tail -1)";
-            command = command.Contains("{0}") ? string.Format(command, window) : command.Replace("key ", "key --window " + window + " ");
-            Process.Start("sh", "-c \"xdotool " + command + "\"").WaitForExit();
+            Window.Open();
+            Process second = Copy();
+            Xdotool("key --window " + NewWindow() + " Tab Return");
+            Assert.True(second.WaitForExit(10000));
+            Assert.Equal(255, second.ExitCode);
         }
 
-        private static Process Program(string exe)
+        [Fact]
+        public void RestartStartsTheProgramAgain()
         {
-            return Process.Start(new ProcessStartInfo("mono", exe) { UseShellExecute = false, RedirectStandardOutput = true });
+            Window.OpenWithServer();
+            Process first = Copy();
+            Xdotool("key --window " + NewWindow() + " Return");
+            Xdotool("mousemove --window " + NewWindow() + " 149 628 click 1");
+            Xdotool("key --window " + NewWindow() + " Return");
+            Assert.True(first.WaitForExit(10000));
+            Xdotool("key --window " + NewWindow() + " Tab Return");
+        }
+
+        private static List<string> seen;
+
+        /// <summary>Starts another copy of the program, beside the one the tests run</summary>
+        private static Process Copy()
+        {
+            seen = Xdotool("search --onlyvisible --name '^CSGO Server Manager'");
+            return Process.Start(new ProcessStartInfo("mono", "CSGO_Server_Manager.exe") { UseShellExecute = false, RedirectStandardOutput = true });
+        }
+
+        /// <summary>Waits for the next window the other copy shows</summary>
+        private static string NewWindow()
+        {
+            string window = null;
+            Window.WaitFor(() => (window = Xdotool("search --onlyvisible --name '^CSGO Server Manager'").Except(seen).FirstOrDefault()) != null);
+            seen.Add(window);
+            Thread.Sleep(500);
+            return window;
+        }
+
+        private static List<string> Xdotool(string command)
+        {
+            Process xdotool = Process.Start(new ProcessStartInfo("sh", "-c \"xdotool " + command + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            List<string> lines = xdotool.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            xdotool.WaitForExit();
+            return lines;
         }
     }
 }

@@ -25,6 +25,20 @@ namespace CSGO_Server_Manager.Tests
 
         private static string server;
 
+        static Window()
+        {
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => EndServers();
+        }
+
+        /// <summary>Ends every server stand-in a test left running</summary>
+        private static void EndServers()
+        {
+            foreach (Process process in Process.GetProcessesByName(Info.ServerProcessName))
+            {
+                process.Kill();
+            }
+        }
+
         /// <summary>A server installed once by the SteamCMD stand-in, as the Start button does on a new machine</summary>
         public static string Server
         {
@@ -49,6 +63,8 @@ namespace CSGO_Server_Manager.Tests
                 Tool.KillServer();
                 Tool.main.Dispose();
             }
+            WaitFor(() => !Tool.sendingMessage);
+            EndServers();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Tool.process = null;
             Tool.lstHandles.Clear();
@@ -141,6 +157,7 @@ namespace CSGO_Server_Manager.Tests
         /// <summary>Queues the answers to the next dialogs, in the order they open</summary>
         public static void Answer(params Action<Form>[] dialogs)
         {
+            answered.RemoveAll(f => !f.Visible);
             foreach (Action<Form> dialog in dialogs)
             {
                 answers.Enqueue(dialog);
