@@ -1223,7 +1223,7 @@ namespace CSGO_Server_Manager
                         List<string> lines = File.ReadAllLines(Info.LogFile).ToList();
                         lines.Reverse();
                         File.WriteAllLines("Sorted_" + fileInfo.Name, lines);
-                        Process.Start("Sorted_" + fileInfo.Name);
+                        Tool.StartProcess("Sorted_" + fileInfo.Name);
                     }
                     catch (Exception ex)
                     {
@@ -1232,7 +1232,7 @@ namespace CSGO_Server_Manager
                 }
                 else if (dialogResult == DialogResult.No)
                 {
-                    Process.Start(Info.LogFile);
+                    Tool.StartProcess(Info.LogFile);
                 }
             }
         }

@@ -62,10 +62,12 @@ namespace CSGO_Server_Manager.Tests
         public void LogIsSortedNewestFirstBeforeItOpens()
         {
             CfrmMain form = Window.OpenWithServer();
+            string opened = Window.Browser();
             Tool.Log("first");
             Tool.Log("second");
-            Window.Answer(Window.Reply(DialogResult.Yes), Window.Reply(DialogResult.OK));
+            Window.Answer(Window.Reply(DialogResult.Yes));
             form.Press("lnkLog");
+            Window.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened) == "Sorted_" + Info.LogFile + "\n");
 
             string[] sorted = File.ReadAllLines("Sorted_" + Info.LogFile);
             Assert.EndsWith("second", sorted[0]);
@@ -132,12 +134,15 @@ namespace CSGO_Server_Manager.Tests
             form.Get<TextBox>("txtSourcemodPluginsBackup").Text = backup + "/plugins";
             form.Press("btnSave");
 
-            new CfrmCopy("CopySourcemod").ShowDialog();
+            Window.Answer(Window.Reply(DialogResult.Yes), Window.Reply(DialogResult.OK));
+            form.Press("btnCopySourcemod");
             Assert.True(File.Exists(Csgo + "addons/sourcemod/plugins/base.smx") && File.Exists(Csgo + "addons/metamod.vdf"));
-            new CfrmCopy("CopyPlugins").ShowDialog();
+            Window.Answer(Window.Reply(DialogResult.Yes), Window.Reply(DialogResult.OK));
+            form.Press("btnCopyPlugins");
             Assert.True(File.Exists(Csgo + "addons/sourcemod/plugins/extra.smx"));
             Directory.Delete(backup + "/plugins", true);
-            new CfrmCopy("BackupPlugins").ShowDialog();
+            Window.Answer(Window.Reply(DialogResult.Yes), Window.Reply(DialogResult.OK));
+            form.Press("btnBackupPlugins");
             Assert.True(File.Exists(backup + "/plugins/addons/sourcemod/plugins/base.smx") && File.Exists(backup + "/plugins/cfg/server.cfg"));
         }
 

@@ -67,13 +67,22 @@ namespace CSGO_Server_Manager.Tests
         }
 
         [Fact]
-        public void DonateTabAsksBeforeOpeningThePage()
+        public void LinksAndTheDonateTabOpenTheirPagesTheTabAfterAsking()
         {
             CfrmMain form = Window.OpenWithServer();
+            string opened = Window.Browser();
             TabControl tabs = form.Get<TabControl>("tabControl");
-            Window.Answer(Window.Reply(DialogResult.No));
+            Window.Answer(Window.Reply(DialogResult.No), Window.Reply(DialogResult.Yes));
             tabs.SelectedIndex = 7;
             Assert.Equal(0, tabs.SelectedIndex);
+            tabs.SelectedIndex = 7;
+            form.Press("lnkSteamLoginToken");
+            form.Press("lnkSteamAPI");
+            form.Press("lnkSourcemodAdminIDs");
+
+            Window.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 4);
+            Assert.Equal(new[] { "https://steamcommunity.com/dev/apikey", "https://steamcommunity.com/dev/managegameservers", "https://steamid.xyz/",
+                "https://www.paypal.com/cgi-bin/webscr?cmd=_s-xclick&hosted_button_id=YOUR_BUTTON_ID&source=url" }, File.ReadAllLines(opened).OrderBy(page => page));
         }
 
         [Fact]

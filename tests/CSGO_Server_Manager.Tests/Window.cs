@@ -108,6 +108,16 @@ namespace CSGO_Server_Manager.Tests
             return form;
         }
 
+        /// <summary>Points the desktop's opener at a browser that only notes the pages and files it is given, in the file it returns</summary>
+        public static string Browser()
+        {
+            string opened = Path.GetTempPath() + "csgosm-opened-" + Guid.NewGuid().ToString("N");
+            File.WriteAllText(opened + ".sh", "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            Process.Start("chmod", "+x " + opened + ".sh").WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", opened + ".sh");
+            return opened;
+        }
+
         /// <summary>Presses Start and waits until the window sees the server running</summary>
         public static void StartServer(this CfrmMain form)
         {
@@ -154,7 +164,7 @@ namespace CSGO_Server_Manager.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Queues the answers to the next dialogs, in the order they open</summary>
+        /// <summary>Queues the answers to the next dialogs, in the order they open; the copy dialog closes itself</summary>
         public static void Answer(params Action<Form>[] dialogs)
         {
             answered.RemoveAll(f => !f.Visible);
@@ -168,7 +178,7 @@ namespace CSGO_Server_Manager.Tests
                 answerer.Tick += (s, e) =>
                 {
                     answered.RemoveAll(f => !f.Visible);
-                    Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+                    Form open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f) && !(f is CfrmCopy));
                     if (open != null && answers.Count > 0)
                     {
                         answered.Add(open);
@@ -178,9 +188,6 @@ namespace CSGO_Server_Manager.Tests
                 answerer.Start();
             }
         }
-
-        /// <summary>Lets a dialog that closes itself run</summary>
-        public static Action<Form> Wait = f => { };
 
         public static Action<Form> Reply(DialogResult result)
         {

@@ -1,6 +1,7 @@
 using CSGO_Server_Manager.Properties;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -734,7 +735,15 @@ namespace CSGO_Server_Manager.Classes
         /// <param name="arguments">Arguments to attach to created process</param>
         public static void StartProcess(string process, string arguments = null)
         {
-            Process.Start(process, arguments);
+            try
+            {
+                Process.Start(process, arguments);
+            }
+            catch (Win32Exception)
+            {
+                //! Mono does not hand web addresses and documents to the desktop's opener
+                Process.Start("xdg-open", process);
+            }
         }
 
         /// <summary>
