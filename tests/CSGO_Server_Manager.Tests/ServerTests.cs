@@ -28,6 +28,14 @@ namespace CSGO_Server_Manager.Tests
         }
 
         [Fact]
+        public void StartArgumentStartsTheServerWithTheWindow()
+        {
+            Window.OpenWithServer();
+            CfrmMain form = Window.Restart("-start");
+            Window.WaitFor(() => form.Get<int>("status") == 2);
+        }
+
+        [Fact]
         public void StopEndsTheServerAndResetsTheCounts()
         {
             CfrmMain form = Window.OpenWithServer();

@@ -51,6 +51,7 @@ namespace CSGO_Server_Manager.Tests
             Assert.Equal("", form.Get<TextBox>("txtServerName").Text);
             profiles.SelectedItem = "Second";
             Assert.Equal("Second server", form.Get<TextBox>("txtServerName").Text);
+            Assert.Equal("Second.log", Info.LogFile);
 
             form = Window.Restart();
             Assert.Equal("Second", form.Get<ComboBox>("cmbServerProfile").SelectedItem);

@@ -89,10 +89,10 @@ namespace CSGO_Server_Manager.Tests
         }
 
         /// <summary>Closes the window and starts it again, as the next start of the program</summary>
-        public static CfrmMain Restart()
+        public static CfrmMain Restart(params string[] args)
         {
             Tool.main.Dispose();
-            CfrmMain form = new CfrmMain(new string[0]);
+            CfrmMain form = new CfrmMain(args);
             form.Show();
             Application.DoEvents();
             return form;
