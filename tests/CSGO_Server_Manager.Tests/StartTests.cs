@@ -115,7 +115,8 @@ namespace CSGO_Server_Manager.Tests
             Window.OpenWithServer();
             Process first = Copy();
             Xdotool("key --window " + NewWindow() + " Return");
-            Xdotool("mousemove --window " + NewWindow() + " 149 628 click 1");
+            string window = NewWindow();
+            Xdotool("windowraise " + window + " mousemove --window " + window + " 149 628 click 1");
             Xdotool("key --window " + NewWindow() + " Return");
             Assert.True(first.WaitForExit(10000));
             Xdotool("key --window " + NewWindow() + " Tab Return");
@@ -136,7 +137,7 @@ namespace CSGO_Server_Manager.Tests
             string window = null;
             Window.WaitFor(() => (window = Xdotool("search --onlyvisible --name '^CSGO Server Manager'").Except(seen).FirstOrDefault()) != null);
             seen.Add(window);
-            Thread.Sleep(500);
+            Thread.Sleep(1000);
             return window;
         }
 
