@@ -115,9 +115,7 @@ namespace CSGO_Server_Manager.Tests
             Window.OpenWithServer();
             Process first = Copy();
             Xdotool("key --window " + NewWindow() + " Return");
-            string window = NewWindow();
-            Xdotool("windowraise " + window + " mousemove --window " + window + " 149 628 click 1");
-            Xdotool("key --window " + NewWindow() + " Return");
+            Xdotool("key --window " + Click(NewWindow(), 149, 628) + " Return");
             Assert.True(first.WaitForExit(10000));
             Xdotool("key --window " + NewWindow() + " Tab Return");
         }
@@ -131,11 +129,32 @@ namespace CSGO_Server_Manager.Tests
             return Process.Start(new ProcessStartInfo("mono", "CSGO_Server_Manager.exe") { UseShellExecute = false, RedirectStandardOutput = true });
         }
 
-        /// <summary>Waits for the next window the other copy shows</summary>
-        private static string NewWindow()
+        /// <summary>Clicks the window until the other copy shows its next window</summary>
+        private static string Click(string window, int x, int y)
+        {
+            for (int click = 0; ; click++)
+            {
+                Xdotool("windowraise " + window + " mousemove --window " + window + " " + x + " " + y + " click 1");
+                try
+                {
+                    return NewWindow(click < 5 ? 2 : 20);
+                }
+                catch (TimeoutException) when (click < 5)
+                {
+                }
+            }
+        }
+
+        /// <summary>Waits for the next window the other copy shows (a closed window's id may come back for a new one)</summary>
+        private static string NewWindow(int seconds = 20)
         {
             string window = null;
-            Window.WaitFor(() => (window = Xdotool("search --onlyvisible --name '^CSGO Server Manager'").Except(seen).FirstOrDefault()) != null);
+            Window.WaitFor(() =>
+            {
+                List<string> shown = Xdotool("search --onlyvisible --name '^CSGO Server Manager'");
+                seen.RemoveAll(gone => !shown.Contains(gone));
+                return (window = shown.Except(seen).FirstOrDefault()) != null;
+            }, seconds);
             seen.Add(window);
             Thread.Sleep(1000);
             return window;
