@@ -82,16 +82,18 @@ namespace CSGO_Server_Manager.Tests
             {
                 File.Delete(file);
             }
-            CfrmMain form = new CfrmMain(args);
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Show(args);
         }
 
         /// <summary>Closes the window and starts it again, as the next start of the program</summary>
         public static CfrmMain Restart(params string[] args)
         {
             Tool.main.Dispose();
+            return Show(args);
+        }
+
+        private static CfrmMain Show(string[] args)
+        {
             CfrmMain form = new CfrmMain(args);
             form.Show();
             Application.DoEvents();
