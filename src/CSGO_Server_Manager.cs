@@ -1020,7 +1020,7 @@ namespace CSGO_Server_Manager
         {
             if (autoUpdate)
             {
-                if (MessageBox.Show("Players won't be notified when the server is about to update. Are you sure you want to hide the server window?", Info.programPath, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                if (MessageBox.Show("Players won't be notified when the server is about to update. Are you sure you want to hide the server window?", Info.programTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                 {
                     return;
                 }
@@ -1048,7 +1048,9 @@ namespace CSGO_Server_Manager
             try
             {
                 File.Delete(".\\Profile\\" + cmbServerProfile.SelectedItem.ToString() + ".cfg");
+                cmbServerProfile.SelectedIndexChanged -= CmbServerProfile_SelectedIndexChanged;
                 cmbServerProfile.Items.Remove(cmbServerProfile.SelectedItem);
+                cmbServerProfile.SelectedIndexChanged += CmbServerProfile_SelectedIndexChanged;
                 cmbServerProfile.SelectedIndex = 0;
             }
             catch { }
@@ -1115,6 +1117,7 @@ namespace CSGO_Server_Manager
             if (dlgDirectory.ShowDialog() == DialogResult.OK)
             {
                 txtSourcemodSourcemodBackup.Text = dlgDirectory.SelectedPath;
+                SaveSettings();
             }
         }
 
@@ -1123,6 +1126,7 @@ namespace CSGO_Server_Manager
             if (dlgDirectory.ShowDialog() == DialogResult.OK)
             {
                 txtSourcemodPluginsBackup.Text = dlgDirectory.SelectedPath;
+                SaveSettings();
             }
         }
 
@@ -1428,6 +1432,7 @@ namespace CSGO_Server_Manager
             if (disposing && (components != null))
             {
                 components.Dispose();
+                trayMenu.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -57,6 +57,11 @@ namespace CSGO_Server_Manager.Tests
             Assert.Equal("Second", form.Get<ComboBox>("cmbServerProfile").SelectedItem);
             form.Press("btnServerRemoveProfile");
             Assert.False(File.Exists("Profile/Second.cfg"));
+            Assert.Equal("Default", form.Get<ComboBox>("cmbServerProfile").SelectedItem);
+            Assert.Equal("", form.Get<TextBox>("txtServerName").Text);
+            Assert.Equal("Profile\\Default.cfg", File.ReadAllText(Info.LastProfile));
+            form.Press("btnSave");
+            Assert.False(File.Exists("Profile/Second.cfg"));
         }
 
         [Fact]
@@ -131,9 +136,12 @@ namespace CSGO_Server_Manager.Tests
             Directory.CreateDirectory(backup + "/plugins/addons/sourcemod/plugins");
             File.WriteAllText(backup + "/plugins/addons/sourcemod/plugins/extra.smx", "");
             CfrmMain form = Window.OpenWithServer();
-            form.Get<TextBox>("txtSourcemodSourcemodBackup").Text = backup + "/sourcemod";
-            form.Get<TextBox>("txtSourcemodPluginsBackup").Text = backup + "/plugins";
-            form.Press("btnSave");
+            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = backup + "/sourcemod";
+            Window.Answer(Window.Reply(DialogResult.OK));
+            form.Press("btnBackupSourcemodLocation");
+            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = backup + "/plugins";
+            Window.Answer(Window.Reply(DialogResult.OK));
+            form.Press("btnBackupPluginsLocation");
 
             Window.Answer(Window.Reply(DialogResult.Yes), Window.Reply(DialogResult.OK));
             form.Press("btnCopySourcemod");

@@ -89,14 +89,17 @@ namespace CSGO_Server_Manager.Tests
         public void TrayIconHidesAndShowsTheWindowAndExits()
         {
             CfrmMain form = Window.OpenWithServer();
-            ToolStripItemCollection menu = form.Get<NotifyIcon>("trayMenu").ContextMenuStrip.Items;
+            NotifyIcon tray = form.Get<NotifyIcon>("trayMenu");
+            ToolStripItemCollection menu = tray.ContextMenuStrip.Items;
+            bool trayDisposed = false;
+            tray.Disposed += (s, e) => trayDisposed = true;
             menu[0].PerformClick();
             Assert.False(form.Visible);
             form.Call("TrayMenu_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.True(form.Visible);
 
             menu[1].PerformClick();
-            Assert.True(form.IsDisposed);
+            Assert.True(form.IsDisposed && trayDisposed);
         }
 
         [Fact]

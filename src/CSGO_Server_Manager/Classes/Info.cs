@@ -1,4 +1,3 @@
-using System;
 using System.Configuration;
 
 namespace CSGO_Server_Manager.Classes
@@ -7,7 +6,6 @@ namespace CSGO_Server_Manager.Classes
     {
         //! Application
         public const string programTitle = "CSGO Server Manager";
-        public static string programPath = AppDomain.CurrentDomain.BaseDirectory;
 
         //! Server Layout
         public const string SteamCMDFile = "steamcmd.exe";
