@@ -136,12 +136,8 @@ namespace CSGO_Server_Manager.Tests
             Directory.CreateDirectory(backup + "/plugins/addons/sourcemod/plugins");
             File.WriteAllText(backup + "/plugins/addons/sourcemod/plugins/extra.smx", "");
             CfrmMain form = Window.OpenWithServer();
-            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = backup + "/sourcemod";
-            Window.Answer(Window.Reply(DialogResult.OK));
-            form.Press("btnBackupSourcemodLocation");
-            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = backup + "/plugins";
-            Window.Answer(Window.Reply(DialogResult.OK));
-            form.Press("btnBackupPluginsLocation");
+            form.Choose("btnBackupSourcemodLocation", backup + "/sourcemod");
+            form.Choose("btnBackupPluginsLocation", backup + "/plugins");
 
             Window.Answer(Window.Reply(DialogResult.Yes), Window.Reply(DialogResult.OK));
             form.Press("btnCopySourcemod");

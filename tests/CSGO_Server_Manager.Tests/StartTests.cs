@@ -32,9 +32,7 @@ namespace CSGO_Server_Manager.Tests
         {
             CfrmMain form = Window.Open();
             string folder = Path.Combine(Path.GetTempPath(), "csgosm-install-" + System.Guid.NewGuid().ToString("N"));
-            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = folder;
-            Window.Answer(Window.Reply(DialogResult.OK), Window.Reply(DialogResult.OK));
-            form.Press("btnStartStopServer");
+            form.Choose("btnStartStopServer", folder, Window.Reply(DialogResult.OK));
 
             Window.WaitFor(() => File.Exists(folder + "/server/csgo/maps/de_dust2.bsp"));
             Assert.True(File.Exists(folder + "/steamcmd/steamcmd.exe"));
@@ -48,17 +46,11 @@ namespace CSGO_Server_Manager.Tests
             Assert.False(form.Get<TabControl>("tabControl").Enabled);
             string server = Window.Server;
 
-            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = server;
-            Window.Answer(Window.Reply(DialogResult.OK), Window.Reply(DialogResult.OK));
-            form.Press("btnSteamCMDLocation");
+            form.Choose("btnSteamCMDLocation", server, Window.Reply(DialogResult.OK));
             Assert.Equal("", form.Get<TextBox>("txtSteamCMDLocation").Text);
 
-            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = server + "/steamcmd";
-            Window.Answer(Window.Reply(DialogResult.OK));
-            form.Press("btnSteamCMDLocation");
-            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = server + "/server";
-            Window.Answer(Window.Reply(DialogResult.OK));
-            form.Press("btnServerLocation");
+            form.Choose("btnSteamCMDLocation", server + "/steamcmd");
+            form.Choose("btnServerLocation", server + "/server");
 
             Assert.True(form.Get<TabControl>("tabControl").Enabled);
             Assert.Equal("<allmaps>", form.Get<ComboBox>("cmbMapPool").SelectedItem);

@@ -166,6 +166,14 @@ namespace CSGO_Server_Manager.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks a button that opens the folder dialog, chooses the folder in it, then answers the dialogs that follow</summary>
+        public static void Choose(this CfrmMain form, string button, string folder, params Action<Form>[] then)
+        {
+            form.Get<FolderBrowserDialog>("dlgDirectory").SelectedPath = folder;
+            Answer(new[] { Reply(DialogResult.OK) }.Concat(then).ToArray());
+            form.Press(button);
+        }
+
         /// <summary>Queues the answers to the next dialogs, in the order they open; the copy dialog closes itself</summary>
         public static void Answer(params Action<Form>[] dialogs)
         {
