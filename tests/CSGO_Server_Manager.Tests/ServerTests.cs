@@ -154,10 +154,13 @@ namespace CSGO_Server_Manager.Tests
         [Fact]
         public void CustomUpdateFileRunsInsteadOfSteamCMDUntilRemoved()
         {
-            string script = Path.GetTempPath() + "csgosm-update-" + Guid.NewGuid().ToString("N");
+            string folder = Directory.CreateDirectory(Path.GetTempPath() + "csgosm-update-" + Guid.NewGuid().ToString("N")).FullName;
+            string script = folder + "/update";
             File.WriteAllText(script, "#!/bin/sh\ntouch \"$0.ran\"\n");
             Process.Start("chmod", "+x " + script).WaitForExit();
             CfrmMain form = Window.OpenWithServer();
+            // the dialog opens in a folder of its own: Mono's file dialog can hang when it is closed while it still lists a large folder
+            form.Get<OpenFileDialog>("dlgFile").InitialDirectory = folder;
             Window.Answer(files =>
             {
                 files.Controls.OfType<ComboBox>().First(name => name.Text == "").Text = script;

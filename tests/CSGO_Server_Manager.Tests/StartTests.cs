@@ -117,10 +117,10 @@ namespace CSGO_Server_Manager.Tests
 
         private static List<string> seen;
 
-        /// <summary>Starts another copy of the program, beside the one the tests run</summary>
+        /// <summary>Starts another copy of the program, beside the one the tests run, once a search finds the tests' own window</summary>
         private static Process Copy()
         {
-            seen = Xdotool("search --onlyvisible --name '^CSGO Server Manager'");
+            Window.WaitFor(() => (seen = Xdotool("search --onlyvisible --name '^CSGO Server Manager'")).Count > 0);
             return Process.Start(new ProcessStartInfo("mono", "CSGO_Server_Manager.exe") { UseShellExecute = false, RedirectStandardOutput = true });
         }
 
@@ -140,13 +140,18 @@ namespace CSGO_Server_Manager.Tests
             }
         }
 
-        /// <summary>Waits for the next window the other copy shows (a closed window's id may come back for a new one)</summary>
+        /// <summary>Waits for the next window the other copy shows (a closed window's id may come back for a new one); a search
+        /// that finds not even the tests' own window failed on a window closing while it ran, and is tried again</summary>
         private static string NewWindow(int seconds = 20)
         {
             string window = null;
             Window.WaitFor(() =>
             {
                 List<string> shown = Xdotool("search --onlyvisible --name '^CSGO Server Manager'");
+                if (shown.Count == 0)
+                {
+                    return false;
+                }
                 seen.RemoveAll(gone => !shown.Contains(gone));
                 return (window = shown.Except(seen).FirstOrDefault()) != null;
             }, seconds);
