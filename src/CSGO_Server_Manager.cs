@@ -140,7 +140,7 @@ namespace CSGO_Server_Manager
                     btnRemoveMapPool.Enabled = btnEditMapPool.Enabled = true;
                 }
 
-                foreach (string map in Data.profile.maps.kvpPools.Values.ElementAt(cmbMapPool.SelectedIndex))
+                foreach (string map in Data.profile.maps.kvpPools[cmbMapPool.SelectedItem.ToString()])
                 {
                     string m = Path.GetFileName(map);
                     m = m.Substring(0, m.Length - 4);
@@ -183,7 +183,10 @@ namespace CSGO_Server_Manager
             };
 
             Data.Save(Info.ProfilePath, Data.profile);
-            Tool.PrepareConfigurationFiles();
+            if (Data.profile.paths.ServerDir != string.Empty)
+            {
+                Tool.PrepareConfigurationFiles();
+            }
         }
 
         private void CreateDefaultProfile()
@@ -468,7 +471,7 @@ namespace CSGO_Server_Manager
 
             return new Maps
             {
-                SelectedPool = cmbMapPool.SelectedItem.ToString(),
+                SelectedPool = cmbMapPool.SelectedItem?.ToString() ?? "",
                 SelectedStartup = selectedStartup,
                 kvpPools = mapPool,
                 RandomStartup = chkMapsRandom.Checked
@@ -698,7 +701,7 @@ namespace CSGO_Server_Manager
                             Tool.MessageServer("1", true);
                             await Task.Delay(1000);
 
-                            foreach (string player in currentConnected)
+                            foreach (string player in currentConnected.ToList())
                             {
                                 string safeName = player.Replace("\"", string.Empty).Replace(";", string.Empty);
                                 await Tool.MessageServer($"kick \"{safeName}\"", false);
@@ -1342,7 +1345,7 @@ namespace CSGO_Server_Manager
             try
             {
                 TimeSpan uptime = DateTime.Now - Tool.process.StartTime;
-                Text = Info.programTitle + " | " + String.Format("{0:00}:{1:00}:{2:00}", uptime.Hours, uptime.Minutes, uptime.Seconds);
+                Text = Info.programTitle + " | " + String.Format("{0:00}:{1:00}:{2:00}", (int)uptime.TotalHours, uptime.Minutes, uptime.Seconds);
             }
             catch { }
         }
@@ -1378,7 +1381,7 @@ namespace CSGO_Server_Manager
                             GetConnectedData(data.Split(new[] { "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries));
                             txtOutputOutput.SelectionStart = txtOutputOutput.TextLength;
                             txtOutputOutput.ScrollToCaret();
-                            previousLength = fileInfo.Length;
+                            previousLength = fs.Position;
                         }
                     }
                 }
@@ -1392,7 +1395,7 @@ namespace CSGO_Server_Manager
                         GetConnectedData(data.Split(new[] { "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries));
                         txtOutputOutput.SelectionStart = txtOutputOutput.TextLength;
                         txtOutputOutput.ScrollToCaret();
-                        previousLength = fileInfo.Length; ;
+                        previousLength = fs.Position; ;
                     }
                 }
 

@@ -149,6 +149,12 @@ namespace CSGO_Server_Manager.Tests
             string[] log = File.ReadAllLines(Info.LogFile);
             Assert.EndsWith("Player \"Ann\" connected to the server (STEAM_1:0:2)", log[log.Length - 2]);
             Assert.EndsWith("Ann : gg", log[log.Length - 1]);
+
+            // a message that fails part way lets the next one through
+            Window.WaitFor(() => !Tool.sendingMessage);
+            Tool.process = null;
+            Assert.True(Tool.MessageServer("status", false).IsFaulted);
+            Assert.False(Tool.sendingMessage);
         }
 
         [Fact]

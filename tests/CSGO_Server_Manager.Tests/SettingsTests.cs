@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -156,13 +157,14 @@ namespace CSGO_Server_Manager.Tests
         {
             CfrmMain form = Window.OpenWithServer();
             ComboBox pools = form.Get<ComboBox>("cmbMapPool");
-            Window.Answer(Window.Fill("txtName", "duty"), edit =>
+            Action<Form> dustAndInferno = edit =>
             {
                 CheckedListBox maps = (CheckedListBox)edit.Controls.Find("chklstMaps", true)[0];
                 maps.SetItemChecked(maps.Items.IndexOf("de_dust2"), true);
                 maps.SetItemChecked(maps.Items.IndexOf("de_inferno"), true);
                 ((Button)edit.AcceptButton).PerformClick();
-            });
+            };
+            Window.Answer(Window.Fill("txtName", "duty"), dustAndInferno);
             form.Press("btnAddMapPool");
             Assert.Equal("duty", pools.SelectedItem);
             Assert.Equal(new[] { "de_dust2", "de_inferno" }, form.Get<ComboBox>("cmbMapStartup").Items.Cast<string>().OrderBy(m => m));
@@ -179,6 +181,17 @@ namespace CSGO_Server_Manager.Tests
             form.Press("btnRemoveMapPool");
             Assert.Equal(new[] { "<allmaps>" }, Data.profile.maps.kvpPools.Keys);
             Assert.Equal("<allmaps>", pools.SelectedItem);
+
+            // a new pool takes the place that a removed one left, before the pools added after that one
+            Window.Answer(Window.Fill("txtName", "spare"), Window.Reply(DialogResult.Cancel), Window.Fill("txtName", "duty"), dustAndInferno);
+            form.Press("btnAddMapPool");
+            form.Press("btnAddMapPool");
+            pools.SelectedItem = "spare";
+            form.Press("btnRemoveMapPool");
+            Window.Answer(Window.Fill("txtName", "new"), Window.Reply(DialogResult.Cancel));
+            form.Press("btnAddMapPool");
+            Assert.Equal("new", pools.SelectedItem);
+            Assert.Empty(form.Get<ComboBox>("cmbMapStartup").Items);
         }
     }
 }

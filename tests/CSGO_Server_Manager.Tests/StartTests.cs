@@ -25,6 +25,10 @@ namespace CSGO_Server_Manager.Tests
             form = Window.Restart();
             Assert.Equal("64", form.Get<ComboBox>("cmbTickrate").SelectedItem);
             Assert.Equal(new[] { "Default" }, form.Get<ComboBox>("cmbServerProfile").Items.Cast<string>());
+
+            // a profile file holding anything but a profile's settings is refused
+            Data.Save("Profile\\Default.cfg", new System.Collections.ArrayList());
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => Data.Load("Profile\\Default.cfg"));
         }
 
         [Fact]
@@ -45,6 +49,9 @@ namespace CSGO_Server_Manager.Tests
             CfrmMain form = Window.Open();
             Assert.False(form.Get<TabControl>("tabControl").Enabled);
             string server = Window.Server;
+            // automatic updates can be turned on before the folders are chosen, and stay on
+            Window.Answer(Window.Reply(DialogResult.OK));
+            form.Press("btnAutoUpdateToggle");
 
             form.Choose("btnSteamCMDLocation", server, Window.Reply(DialogResult.OK));
             Assert.Equal("", form.Get<TextBox>("txtSteamCMDLocation").Text);
@@ -55,7 +62,9 @@ namespace CSGO_Server_Manager.Tests
             Assert.True(form.Get<TabControl>("tabControl").Enabled);
             Assert.Equal("<allmaps>", form.Get<ComboBox>("cmbMapPool").SelectedItem);
             Assert.Equal(4, Data.profile.maps.kvpPools["<allmaps>"].Count);
-            Assert.Equal(server + "/server", ((Classes.Settings.Profile)Data.Load("Profile\\Default.cfg")).paths.ServerDir);
+            Classes.Settings.Profile saved = (Classes.Settings.Profile)Data.Load("Profile\\Default.cfg");
+            Assert.Equal(server + "/server", saved.paths.ServerDir);
+            Assert.True(saved.server.AutoUpdate);
         }
 
         [Fact]

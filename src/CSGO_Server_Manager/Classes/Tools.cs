@@ -465,16 +465,21 @@ namespace CSGO_Server_Manager.Classes
             }
             message = say_prepend + message;
 
-            foreach (char keyboard in message)
+            try
             {
-                Tool.PostMessage(process.MainWindowHandle, Tool.WM_KEYDOWN, Char.ToUpper(keyboard), 0);
-                await Task.Delay(100);
+                foreach (char keyboard in message)
+                {
+                    Tool.PostMessage(process.MainWindowHandle, Tool.WM_KEYDOWN, Char.ToUpper(keyboard), 0);
+                    await Task.Delay(100);
+                }
+                await Task.Delay(200);
+                Tool.PostMessage(process.MainWindowHandle, Tool.WM_KEYDOWN, 13, 0);
+                await Task.Delay(200);
             }
-            await Task.Delay(200);
-            Tool.PostMessage(process.MainWindowHandle, Tool.WM_KEYDOWN, 13, 0);
-            await Task.Delay(200);
-
-            sendingMessage = false;
+            finally
+            {
+                sendingMessage = false;
+            }
         }
 
         /// <summary>
