@@ -168,7 +168,7 @@ namespace CSGO_Server_Manager.Classes
         {
             //! Read Server Gamemodes
             string gamemodesLocation = Data.profile.paths.ServerDir + Info.GameModesExtension;
-            List<string> gamemodeLines = Resources.gamemodes_server.Split(new[] { "\n", "\r" }, System.StringSplitOptions.RemoveEmptyEntries).ToList<string>();
+            List<string> gamemodeLines = Resources.gamemodes_server.Split(new[] { "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             //! Modify Gamemodes
             for (int i = 0; i < gamemodeLines.Count; i++)
@@ -380,7 +380,7 @@ namespace CSGO_Server_Manager.Classes
         /// <summary>
         /// Launches SteamCMD to Check for updates on the Gameserver
         /// </summary>
-        /// <returns>Process for Updating installation status of m CS:GO Server.</returns>
+        /// <returns>Process for Updating installation status of the CS:GO Server.</returns>
         public static Process UpdateServer()
         {
             Log("Updating server");
@@ -497,7 +497,7 @@ namespace CSGO_Server_Manager.Classes
                 }
                 else
                 {
-                    Process[] Processes = Process.GetProcessesByName(CSGO_Server_Manager.Classes.Info.ServerProcessName);
+                    Process[] Processes = Process.GetProcessesByName(Info.ServerProcessName);
 
                     for (int i = 0; i < Processes.Count(); i++)
                     {
