@@ -81,7 +81,7 @@ namespace CSGO_Server_Manager
                 }
             }
             cmbServerProfile.SelectedItem = profile;
-            btnServerRemoveProfile.Enabled = cmbServerProfile.SelectedItem.ToString() == "Default" ? false : true;
+            btnServerRemoveProfile.Enabled = cmbServerProfile.SelectedItem.ToString() != "Default";
             Info.LogFile = profile + ".log";
             cmbServerProfile.SelectedIndexChanged += CmbServerProfile_SelectedIndexChanged;
 
@@ -1037,7 +1037,6 @@ namespace CSGO_Server_Manager
             if (frmAdd.ShowDialog() == DialogResult.OK)
             {
                 cmbServerProfile.SelectedIndexChanged -= CmbServerProfile_SelectedIndexChanged;
-                cmbServerProfile.SelectedIndexChanged -= CmbServerProfile_SelectedIndexChanged;
                 cmbServerProfile.Items.Add(frmAdd.Name);
                 cmbServerProfile.SelectedItem = frmAdd.Name;
                 Info.ProfilePath = "Profile\\" + frmAdd.Name + ".cfg";
@@ -1183,7 +1182,7 @@ namespace CSGO_Server_Manager
 
         private void CmbServerProfile_SelectedIndexChanged(object sender, EventArgs e)
         {
-            btnServerRemoveProfile.Enabled = cmbServerProfile.SelectedItem.ToString() == "Default" ? false : true;
+            btnServerRemoveProfile.Enabled = cmbServerProfile.SelectedItem.ToString() != "Default";
             Info.ProfilePath = "Profile\\" + cmbServerProfile.SelectedItem.ToString() + ".cfg";
             File.WriteAllText(Info.LastProfile, Info.ProfilePath);
             Info.LogFile = cmbServerProfile.SelectedItem.ToString() + ".log";
@@ -1268,7 +1267,7 @@ namespace CSGO_Server_Manager
 
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl.SelectedIndex == 7)
+            if (tabControl.SelectedTab == tabDonate)
             {
                 tabControl.SelectedIndex = previousIndex;
                 DialogResult dialogResult = MessageBox.Show("Do you want to visit the donate page?", Info.programTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
@@ -1395,7 +1394,7 @@ namespace CSGO_Server_Manager
                         GetConnectedData(data.Split(new[] { "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries));
                         txtOutputOutput.SelectionStart = txtOutputOutput.TextLength;
                         txtOutputOutput.ScrollToCaret();
-                        previousLength = fs.Position; ;
+                        previousLength = fs.Position;
                     }
                 }
 
