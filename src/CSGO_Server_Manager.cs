@@ -569,44 +569,44 @@ namespace CSGO_Server_Manager
                             }
                             List<string> add = new List<string>();
                             players = new List<Player>();
-                            for (int add_bot = i + 1; add_bot < endingPoint; add_bot++)
+                            for (int row = i + 1; row < endingPoint; row++)
                             {
-                                string[] tmp = data[add_bot].Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
-                                if (tmp.Length >= 10)
+                                string[] columns = data[row].Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                                if (columns.Length >= 10)
                                 {
-                                    if (tmp.Length > 10)
+                                    if (columns.Length > 10)
                                     {
                                         List<int> quotations = new List<int>();
-                                        for (int j = 0; j < tmp.Length; j++)
+                                        for (int j = 0; j < columns.Length; j++)
                                         {
-                                            if (tmp[j].StartsWith("\""))
+                                            if (columns[j].StartsWith("\""))
                                             {
                                                 quotations.Add(j);
                                             }
 
-                                            if (tmp[j].EndsWith("\""))
+                                            if (columns[j].EndsWith("\""))
                                             {
                                                 quotations.Add(j);
                                             }
                                         }
                                         int start = quotations[0];
                                         int end = quotations[1];
-                                        List<string> tmpTemp = new List<string>();
-                                        tmpTemp.AddRange(tmp.Take(start));
-                                        string tmpName = "";
+                                        List<string> joinedColumns = new List<string>();
+                                        joinedColumns.AddRange(columns.Take(start));
+                                        string quotedName = "";
                                         for (int x = start; x <= end; x++)
                                         {
-                                            tmpName += tmp[x] + " ";
+                                            quotedName += columns[x] + " ";
                                         }
-                                        tmpTemp.Add(tmpName.Substring(0, tmpName.Length - 1));
-                                        tmpTemp.AddRange(tmp.Skip(end + 1));
-                                        tmp = tmpTemp.ToArray();
+                                        joinedColumns.Add(quotedName.Substring(0, quotedName.Length - 1));
+                                        joinedColumns.AddRange(columns.Skip(end + 1));
+                                        columns = joinedColumns.ToArray();
                                     }
 
                                     Player player = new Player
                                     {
-                                        Name = tmp[3].Substring(1, tmp[3].Length - 2),
-                                        SteamId = tmp[4]
+                                        Name = columns[3].Substring(1, columns[3].Length - 2),
+                                        SteamId = columns[4]
                                     };
 
                                     if (players.Where(p => p.SteamId == player.SteamId).Count() == 0)
