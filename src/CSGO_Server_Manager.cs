@@ -721,6 +721,7 @@ namespace CSGO_Server_Manager
                             }
 
                             SaveSettings();
+                            previousLength = 0;
                             Tool.StartServer();
                         }
                         else

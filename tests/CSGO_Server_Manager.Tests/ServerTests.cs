@@ -87,9 +87,12 @@ namespace CSGO_Server_Manager.Tests
             string srcds = Window.Server + "/server/srcds.exe";
             DateTime installed = File.GetLastWriteTimeUtc(srcds);
 
-            File.AppendAllText(Window.ConsoleLog, "Your server is out of date.  Please update and restart.\n");
+            // the old console is longer than the new one will be, which is then still followed from its start
+            File.AppendAllText(Window.ConsoleLog, string.Concat(Enumerable.Repeat("Plain console line\n", 200)) + "Your server is out of date.  Please update and restart.\n");
             Window.WaitFor(() => first.HasExited && File.GetLastWriteTimeUtc(srcds) > installed);
-            Window.WaitFor(() => Tool.ServerRunning() && Tool.process.Id != first.Id, 30);
+            Window.WaitFor(() => Tool.ServerRunning() && Tool.process.Id != first.Id && File.Exists(Window.ConsoleLog), 30);
+            File.AppendAllText(Window.ConsoleLog, "# userid name uniqueid connected ping loss state rate adr\n#  2 1 \"Bea\" STEAM_1:0:3 00:10 50 0 active 128000 10.0.0.3:27005\n#end\n");
+            Window.WaitFor(() => form.Get<int>("totalConnections") == 1);
         }
 
         [Fact]
